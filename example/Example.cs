@@ -1,0 +1,18 @@
+#:project ../src/CommonClassLibrary.csproj
+#:property EnableUnsafeBinaryFormatterSerialization=true
+using System;
+using System.IO;
+using System.Runtime.Serialization.Formatters.Binary;
+using CommonClassLibrary;
+
+byte[] sent = SerializationFormatter.GetSerializationBytes(args);
+SplitBytes receiver = new SplitBytes();
+
+for (int i = 0; i < sent.Length; i += 16)
+{
+    receiver.AddBytes(sent[i..], Math.Min(16, sent.Length - i));
+}
+
+string[] words = (string[])new BinaryFormatter().Deserialize(new MemoryStream(receiver.ReceiveAllByte));
+Console.WriteLine($"sent {sent.Length} bytes, gathered {receiver.ReceiveAllByte.Length}");
+Console.WriteLine(string.Join(" ", words));
