@@ -10,7 +10,8 @@ SplitBytes receiver = new SplitBytes();
 
 for (int i = 0; i < sent.Length; i += 16)
 {
-    receiver.AddBytes(sent[i..], Math.Min(16, sent.Length - i));
+    byte[] chunk = sent[i..Math.Min(i + 16, sent.Length)];
+    receiver.AddBytes(chunk, chunk.Length);
 }
 
 string[] words = (string[])new BinaryFormatter().Deserialize(new MemoryStream(receiver.ReceiveAllByte));
