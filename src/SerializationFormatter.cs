@@ -22,11 +22,11 @@ namespace CommonClassLibrary
 
             // ToArray copies only the written bytes, so the result has exactly the serialized
             // length.
-            byte[] bstr = memory.ToArray();
+            byte[] serializedBytes = memory.ToArray();
 
             memory.Close();
 
-            return bstr;
+            return serializedBytes;
         }
     }
 }
